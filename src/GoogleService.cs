@@ -516,12 +516,9 @@ namespace CalSync
                 googleEntry.ExtendedProperties.Shared = new Dictionary<String, String>();
             }
 
-            // Existing keys are never overwritten. An updated event keeps its old hash value
-            // unless the caller removed it first.
-            if (!googleEntry.ExtendedProperties.Shared.ContainsKey(extendedPropertyKeyHash))
-            {
-                googleEntry.ExtendedProperties.Shared.Add(extendedPropertyKeyHash, extendedPropertyValueHash);
-            }
+            // The hash is always written, so an updated event carries the hash of its new
+            // content; an existing GUID key is kept.
+            googleEntry.ExtendedProperties.Shared[extendedPropertyKeyHash] = extendedPropertyValueHash;
             if (!googleEntry.ExtendedProperties.Shared.ContainsKey(extendedPropertyKeyGuid))
             {
 

@@ -439,9 +439,6 @@ namespace CalSync
             {
                 ShowHelpForm();
             }
-
-            // Log in if option is set
-            if (IsSavePasswordsOptionSet) { LoginTest(sender, e); }
         }
 
         /// <summary>
