@@ -668,7 +668,8 @@ namespace CalSync
         private async Task<String> processBatch(BatchRequest batchRequest)
         {
             
-            await batchRequest.ExecuteAsync();
+            // Not resumed on the caller's synchronization context: the caller blocks on the result.
+            await batchRequest.ExecuteAsync().ConfigureAwait(false);
             return "Processed";
         }
 

@@ -43,13 +43,17 @@ namespace Domino
             this.documents = docs;
         }
 
-        /// <summary>Gets the Calendar view (the documents with StartDateTime dates); null for another name.</summary>
+        /// <summary>
+        /// Gets the Calendar view (the documents with StartDateTime dates), read anew from the file
+        /// so that changes show as in a live database; null for another name.
+        /// </summary>
         public NotesView GetView(string name)
         {
             if (!this.IsOpen)
             {
                 throw new COMException("Database " + this.filePath + " has not been opened yet");
             }
+            this.Open();
             return String.Equals(name, "Calendar", StringComparison.OrdinalIgnoreCase) ? new NotesView(this.documents) : null;
         }
 
