@@ -30,8 +30,10 @@ namespace CalSync
         /// </summary>
         public MainForm()
         {
-            InitializeComponent();
+            // Created first: under Mono the form can be shown, and so loaded, while
+            // InitializeComponent scales it.
             this.logList = new List<LogObject>();
+            InitializeComponent();
         }
 
         #endregion
@@ -314,6 +316,10 @@ namespace CalSync
         /// <param name="e"></param>
         private void MainForm_Load(object sender, EventArgs e)
         {
+            // Under Mono the form is loaded again whenever its window is recreated, as setting
+            // ShowInTaskbar does; this runs once.
+            this.Load -= this.MainForm_Load;
+
             // create dummy form to prevent app from showing in taskbar.
             Form dummy = new Form();
             dummy.FormBorderStyle = FormBorderStyle.FixedToolWindow;
@@ -794,6 +800,12 @@ namespace CalSync
         /// <param name="e"></param>
         private void MainForm_Resize(object sender, EventArgs e)
         {
+            // Under Mono, setting ShowInTaskbar recreates the window, which raises Resize again
+            // before the window state settles; that inner Resize is left alone.
+            if (this.resizing)
+                return;
+            this.resizing = true;
+
             // A minimized window is hidden and taken off the taskbar, so only the tray icon
             // remains.
             if (this.WindowState == FormWindowState.Minimized)
@@ -810,6 +822,7 @@ namespace CalSync
                 outputLbox.TopIndex = outputLbox.Items.Count - 1;
                 outputLbox.Refresh();
             }
+            this.resizing = false;
         }
 
         /// <summary>
@@ -862,6 +875,10 @@ namespace CalSync
             }
             else
             {
+                // Out of the tray before the window goes: under Mono a tray icon still shown when
+                // a hidden window closes crashes the exit.
+                this.sysTrayIcon.Visible = false;
+
                 // preserve custom location
                 if (WindowState == FormWindowState.Normal)
                 {
@@ -1588,6 +1605,7 @@ namespace CalSync
         private bool _reallyCloseForm;
         private bool _autoRunAndClose;
         private bool _silentAutoSync;
+        private bool resizing;
         private Synchronizer sync;
         private GoogleCalendar selectedCal;
         private DateTime nextTick;
