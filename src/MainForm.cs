@@ -806,12 +806,13 @@ namespace CalSync
                 return;
             this.resizing = true;
 
-            // A minimized window is hidden and taken off the taskbar, so only the tray icon
-            // remains.
+            // A minimized window is taken off the taskbar and hidden, so only the tray icon
+            // remains. In that order: under Mono a window recreated while hidden does not show
+            // again.
             if (this.WindowState == FormWindowState.Minimized)
             {
-                this.Hide();
                 this.ShowInTaskbar = false;
+                this.Hide();
             }
             else
             {
