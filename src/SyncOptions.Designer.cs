@@ -59,7 +59,6 @@ namespace CalSync
             this.syncBackTb.Name = "syncBackTb";
             this.syncBackTb.Size = new System.Drawing.Size(40, 20);
             this.syncBackTb.TabIndex = 1;
-            this.syncBackTb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberTb_KeyPress);
             // 
             // syncBackCb
             // 
@@ -99,7 +98,6 @@ namespace CalSync
             this.syncForwardTb.Name = "syncForwardTb";
             this.syncForwardTb.Size = new System.Drawing.Size(40, 20);
             this.syncForwardTb.TabIndex = 5;
-            this.syncForwardTb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumberTb_KeyPress);
             // 
             // syncForwardCb
             // 

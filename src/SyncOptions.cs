@@ -69,37 +69,10 @@ namespace CalSync
         {
             this.syncBackTb.Text = Settings.Default.syncBack.ToString();
             this.syncForwardTb.Text = Settings.Default.syncForward.ToString();
-            this.SelectItem(this.syncBackCb, Settings.Default.syncBackInterval);
-            this.SelectItem(this.syncForwardCb, Settings.Default.syncForwardInterval);
-            this.SelectItem(this.privacyLevelCb, Settings.Default.privacyLevel);
+            this.syncBackCb.SelectedItem = Settings.Default.syncBackInterval;
+            this.syncForwardCb.SelectedItem = Settings.Default.syncForwardInterval;
+            this.privacyLevelCb.SelectedItem = Settings.Default.privacyLevel;
             this.keepOldEntriesCb.Checked = Settings.Default.keepOldEntries;
-        }
-
-        /// <summary>
-        /// Selects the item equal to value; with no such item nothing is selected.
-        /// </summary>
-        private void SelectItem(ComboBox box, string value)
-        {
-            int index = value == null ? -1 : box.Items.IndexOf(value);
-            if (index >= 0)
-            {
-                box.SelectedIndex = index;
-            }
-        }
-
-        #endregion
-
-        #region Control Events
-
-        /// <summary>
-        /// Lets only digits and control keys (such as backspace) into the number boxes.
-        /// </summary>
-        private void NumberTb_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar))
-            {
-                e.Handled = true;
-            }
         }
 
         #endregion
