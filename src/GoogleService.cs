@@ -205,6 +205,9 @@ namespace CalSync
                                 {
                                     HttpClientInitializer = credential,
                                     ApplicationName = "Lotus-Cal-Sync",
+                                    // The proxy is handed to the HTTP handler itself: under Mono
+                                    // HttpClient does not read WebRequest.DefaultWebProxy.
+                                    HttpClientFactory = HttpClientFactory.ForProxy(System.Net.WebRequest.DefaultWebProxy),
                                 });
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using CalSync.Properties;
 using Google.Apis.Calendar.v3.Data;
@@ -176,6 +178,49 @@ namespace CalSync
             // Not logged in, there is no list, and the saved calendar stays.
             new AccountOptions(form, String.Empty, String.Empty, null).SaveSettings();
             Assert.AreEqual("B", Settings.Default.defaultCalendar);
+        }
+
+        [TestMethod]
+        [Timeout(60000)] // Without the proxy the login fails and waits on the modal proxy prompt.
+        public void ProxyLoginSavesTheProxyAndLogsInThroughIt()
+        {
+            string serverUri = Environment.GetEnvironmentVariable("CALENDAR_API_URI");
+            IWebProxy systemProxy = WebRequest.DefaultWebProxy;
+            List<string> seen = new List<string>();
+            TcpListener proxy = TestSupport.StartProxy(new Uri(serverUri), seen);
+            try
+            {
+                // A host name this machine can't resolve: the server is reached only through the proxy.
+                Environment.SetEnvironmentVariable("CALENDAR_API_URI", new UriBuilder(serverUri) { Host = "calendar.test" }.Uri.ToString());
+                TestSupport.WriteNotesData();
+                MainForm form = new MainForm();
+                ProxyLogin prompt = new ProxyLogin(form, String.Empty);
+                TestSupport.Field<TextBox>(prompt, "proxyAddrTb").Text = "http://localhost:" + ((IPEndPoint)proxy.LocalEndpoint).Port;
+                TestSupport.Field<TextBox>(prompt, "proxyUsernameTb").Text = "proxyuser";
+                TestSupport.Field<TextBox>(prompt, "proxyPasswordTb").Text = "proxypw";
+
+                TestSupport.Call(prompt, "LoginBtn_Click", null, EventArgs.Empty);
+
+                Assert.AreEqual("proxyuser", Settings.Default.proxyUser);
+                Assert.AreEqual(String.Empty, Settings.Default.proxyDomain);
+                Assert.AreNotEqual("proxypw", Settings.Default.proxyPass);
+                Assert.AreEqual("proxypw", PasswordEncoder.DecryptPassword(Settings.Default.proxyPass));
+
+                Synchronizer sync = TestSupport.Login(form, "SyncTest");
+
+                Assert.IsTrue(sync.IsLoggedIn);
+                lock (seen)
+                {
+                    CollectionAssert.Contains(seen, "407 GET http://calendar.test:" + new Uri(serverUri).Port + "/calendar/v3/users/me/calendarList HTTP/1.1");
+                    CollectionAssert.Contains(seen, "ok GET http://calendar.test:" + new Uri(serverUri).Port + "/calendar/v3/users/me/calendarList HTTP/1.1");
+                }
+            }
+            finally
+            {
+                proxy.Stop();
+                Environment.SetEnvironmentVariable("CALENDAR_API_URI", serverUri);
+                WebRequest.DefaultWebProxy = systemProxy;
+            }
         }
 
         [TestMethod]

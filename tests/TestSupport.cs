@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CalSync.Properties;
 using Google.Apis.Calendar.v3.Data;
@@ -125,6 +129,75 @@ namespace CalSync
         public static void ResetSettings()
         {
             Settings.Default.Reload();
+        }
+
+        /// <summary>
+        /// Starts a proxy on loopback that asks for Basic credentials (proxyuser, proxypw) and
+        /// forwards each GET to the calendar server stand-in. Each request line is noted in seen,
+        /// after "407" or "ok".
+        /// </summary>
+        public static TcpListener StartProxy(Uri server, List<string> seen)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Task.Run(() =>
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    Task.Run(() => Forward(client, server, seen));
+                }
+            });
+            return listener;
+        }
+
+        private static void Forward(TcpClient client, Uri server, List<string> seen)
+        {
+            string credentials = Convert.ToBase64String(Encoding.ASCII.GetBytes("proxyuser:proxypw"));
+            using (client)
+            {
+                NetworkStream stream = client.GetStream();
+                string[] lines;
+                while ((lines = ReadHead(stream)) != null)
+                {
+                    bool authorized = lines.Any(l => l.StartsWith("Proxy-Authorization:", StringComparison.OrdinalIgnoreCase) && l.EndsWith(" " + credentials));
+                    lock (seen)
+                    {
+                        seen.Add((authorized ? "ok " : "407 ") + lines[0]);
+                    }
+                    if (!authorized)
+                    {
+                        byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"test\"\r\nContent-Length: 0\r\n\r\n");
+                        stream.Write(answer, 0, answer.Length);
+                        continue;
+                    }
+                    string[] requestLine = lines[0].Split(' ');
+                    string request = requestLine[0] + " " + new Uri(requestLine[1]).PathAndQuery + " HTTP/1.1\r\nHost: " + server.Authority + "\r\nConnection: close\r\n"
+                        + String.Join("", lines.Skip(1).Where(l => l.StartsWith("Authorization:", StringComparison.OrdinalIgnoreCase)).Select(l => l + "\r\n")) + "\r\n";
+                    using (TcpClient upstream = new TcpClient(server.Host, server.Port))
+                    {
+                        byte[] bytes = Encoding.ASCII.GetBytes(request);
+                        upstream.GetStream().Write(bytes, 0, bytes.Length);
+                        upstream.GetStream().CopyTo(stream);
+                    }
+                    return;
+                }
+            }
+        }
+
+        private static string[] ReadHead(NetworkStream stream)
+        {
+            StringBuilder head = new StringBuilder();
+            while (!head.ToString().EndsWith("\r\n\r\n"))
+            {
+                int b = stream.ReadByte();
+                if (b < 0)
+                {
+                    return null;
+                }
+                head.Append((char)b);
+            }
+            return head.ToString().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         /// <summary>
