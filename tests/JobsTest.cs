@@ -209,10 +209,11 @@ namespace CalSync
                 Synchronizer sync = TestSupport.Login(form, "SyncTest");
 
                 Assert.IsTrue(sync.IsLoggedIn);
+                string calendarList = "GET " + Environment.GetEnvironmentVariable("CALENDAR_API_URI") + "calendar/v3/users/me/calendarList HTTP/1.1";
                 lock (seen)
                 {
-                    CollectionAssert.Contains(seen, "407 GET http://calendar.test:" + new Uri(serverUri).Port + "/calendar/v3/users/me/calendarList HTTP/1.1");
-                    CollectionAssert.Contains(seen, "ok GET http://calendar.test:" + new Uri(serverUri).Port + "/calendar/v3/users/me/calendarList HTTP/1.1");
+                    CollectionAssert.Contains(seen, "407 " + calendarList);
+                    CollectionAssert.Contains(seen, "ok " + calendarList);
                 }
             }
             finally
