@@ -114,7 +114,17 @@ namespace CalSync
             // credentials below are still applied to it.
             if (PropertyFilled(proxyServer))
             {
-                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy(proxyServer);
+                // A mistyped address is logged and left out, so the login fails and the proxy
+                // prompt shows it again to be corrected.
+                try
+                {
+                    System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy(proxyServer);
+                }
+                catch (UriFormatException ex)
+                {
+                    WriteToLog("Invalid proxy address: " + proxyServer);
+                    WriteToLog(ex.ToString(), true);
+                }
             }
 
             if (System.Net.WebRequest.DefaultWebProxy != null)
@@ -769,10 +779,10 @@ namespace CalSync
             // When old entries are kept, events starting before the sync-back date are left out,
             // so they are never updated or deleted.
             if (Properties.Settings.Default.keepOldEntries) {
-                // All-day events have only Date set and are always included.
+                // All-day events have only Date set, a day as yyyy-MM-dd, and are compared by it.
                 if (eventStart.DateTime == null)
                 {
-                    return true;
+                    return DateTime.Compare(DateTime.ParseExact(eventStart.Date, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), this.syncBackDt) > -1;
                 }
                 else {
                     int timeSpanToSync = DateTime.Compare(eventStart.DateTime.Value, this.syncBackDt);

@@ -1381,7 +1381,11 @@ namespace CalSync
                 }
                 catch (Exception ex)
                 {
+                    // Reading the result rethrows what a worker threw: the error is shown and the
+                    // loading controls are released.
+                    this.WriteLine("An error occurred: " + ex.GetBaseException().Message, false);
                     this.WriteLine(ex.ToString(), true);
+                    FlipLoadingControls();
                 }
             }
         }

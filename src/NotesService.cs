@@ -58,7 +58,7 @@ namespace CalSync
 
                 string serverNameToUse = serverName;
 
-                if (serverName.ToUpper() == "LOCAL")
+                if (!String.IsNullOrEmpty(serverName) && serverName.ToUpper() == "LOCAL")
                 {
                     serverNameToUse = String.Empty;
                 }
@@ -315,7 +315,6 @@ namespace CalSync
                             {
                                 endDate = startDt;
                                 stepForException = "18.2";
-                                continue;
                             }
                         }
                         else
@@ -446,7 +445,7 @@ namespace CalSync
                 if (objVal5.Length > 0 && objVal5[0] != null)
                 {
                     int result = 0;
-                    bool.TryParse(int.TryParse(objVal5[0].ToString(), out result).ToString(), out hasNotesAlarm);
+                    hasNotesAlarm = int.TryParse(objVal5[0].ToString(), out result) && result != 0;
                 }
                 if (hasNotesAlarm)
                 {
@@ -481,8 +480,10 @@ namespace CalSync
                 if ((doc.GetItemValue("Subject") != null) && (doc.GetItemValue("Subject").GetType().ToString() == @"System.Object[]"))
                 {
                     object[] objVal2 = (object[])doc.GetItemValue("Subject");
-                    if (objVal2.Length > 0 && objVal2[0] == null) { return; }
-                    defaultSubject = objVal2[0].ToString();
+                    if (objVal2.Length > 0 && objVal2[0] != null)
+                    {
+                        defaultSubject = objVal2[0].ToString();
+                    }
                 }
                 #endregion
                 #region Location

@@ -36,9 +36,9 @@ namespace CalSync
             //setup the UI
             this.helpTb.ForeColor = Color.Red;
 
-            // Placeholder is greyed only while the box still holds the designer text; a saved
-            // domain loaded below keeps the normal color.
-            if (this.proxyDomainTb.Text == this.proxyDomainText)
+            // Placeholder is greyed only when no saved domain is loaded below; a saved domain
+            // keeps the normal color.
+            if (String.IsNullOrEmpty(Settings.Default.proxyDomain))
                 this.proxyDomainTb.ForeColor = SystemColors.InactiveCaption;
             
             //populate the controls with their apropos data

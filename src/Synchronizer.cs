@@ -119,11 +119,11 @@ namespace CalSync
             {
                 if (this.gs.IsLoggedIn)
                 {
-                    // Assigning through the property keeps the getter from refetching; a null
-                    // result is logged and left null.
+                    // The result is checked in the field: the getter would fetch again for a null
+                    // or empty list. A null result is logged and left null.
                     this.GoogleCalendars = this.gs.GetCalendars();
 
-                    if (this.GoogleCalendars == null)
+                    if (this.googleCalendars == null)
                     {
                         this.WriteToLog("An error ocurred while retrieving Google Calendars");
                         this.GoogleCalendars = null;

@@ -207,9 +207,9 @@ namespace CalSync
 
             newTestEvent.Start = newStart;
             newTestEvent.End = newEnd;
-            // A fixed client-side Id means inserting again into the same calendar can fail. Batch
-            // errors reach only the log, so the count assertion then fails.
-            newTestEvent.Id = "testeventid";
+            // A client-side Id is new on each run, so inserting again into the same calendar
+            // does not clash with the event of an earlier run.
+            newTestEvent.Id = "testeventid" + Guid.NewGuid().ToString("N");
             newTestEvent.Summary = "Test-Eintrag";
 
             newEntries.Add(newTestEvent);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -45,6 +46,11 @@ namespace CalSync
             missing.ConnectToGoogle();
             missing.ConnectToNotes("secret", "LOCAL", "missing.nsf");
             Assert.IsFalse(missing.IsLoggedIn);
+            // No server name at all: the ID's mail file.
+            Synchronizer noServer = new Synchronizer(form);
+            noServer.ConnectToGoogle();
+            noServer.ConnectToNotes("secret", null, null);
+            Assert.IsTrue(noServer.IsLoggedIn);
         }
 
         [TestMethod]
@@ -106,9 +112,13 @@ namespace CalSync
             GoogleCalendar cal = TestSupport.Calendar(sync, "DeleteTest");
             GoogleService gs = new GoogleService(form);
             gs.ConnectToGoogle();
+            Event oldAllDay = TestSupport.NewEvent("Old all-day", DateTime.Today);
+            oldAllDay.Start = new EventDateTime { Date = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd") };
+            oldAllDay.End = new EventDateTime { Date = DateTime.Today.AddDays(-29).ToString("yyyy-MM-dd") };
             List<Event> events = new List<Event>
             {
                 TestSupport.NewEvent("Old", DateTime.Today.AddDays(-30)),
+                oldAllDay,
                 TestSupport.NewEvent("New", DateTime.Today.AddDays(1))
             };
             gs.UpdateCalendarEntries(cal, new List<Event>(), events, new List<Event>());
@@ -116,11 +126,19 @@ namespace CalSync
             Settings.Default.keepOldEntries = true;
             sync.InitializeSync(TestSupport.SyncWindow(form));
             sync.DeleteAllCalendarEntries(cal);
-            CollectionAssert.AreEqual(new[] { "Old" }, TestSupport.ServerEvents(form, cal).Select(e => e.Summary).ToArray());
+            CollectionAssert.AreEquivalent(new[] { "Old", "Old all-day" }, TestSupport.ServerEvents(form, cal).Select(e => e.Summary).ToArray());
 
             Settings.Default.keepOldEntries = false;
             sync.DeleteAllCalendarEntries(cal);
             Assert.AreEqual(0, TestSupport.ServerEvents(form, cal).Count);
+
+            // A delete that throws in the worker, as with the server gone: the log shows the
+            // error and the controls come back.
+            GroupBox syncControls = TestSupport.Field<GroupBox>(form, "groupBox1");
+            syncControls.Enabled = false;
+            TestSupport.Call(form, "BgSyncWorker_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(null, new WebException("No connection"), false));
+            Assert.IsTrue(syncControls.Enabled);
+            StringAssert.EndsWith(TestSupport.Field<Label>(form, "statusLbl").Text, "No connection");
         }
 
         [TestMethod]
@@ -198,6 +216,9 @@ namespace CalSync
                 TestSupport.Field<TextBox>(prompt, "proxyAddrTb").Text = "http://localhost:" + ((IPEndPoint)proxy.LocalEndpoint).Port;
                 TestSupport.Field<TextBox>(prompt, "proxyUsernameTb").Text = "proxyuser";
                 TestSupport.Field<TextBox>(prompt, "proxyPasswordTb").Text = "proxypw";
+                // A mistyped address saved before is logged, not thrown, when logging in again.
+                Settings.Default.proxyAddress = "http://localhost:3128x";
+                new GoogleService(form);
 
                 TestSupport.Call(prompt, "LoginBtn_Click", null, EventArgs.Empty);
 
