@@ -35,15 +35,13 @@ namespace CalSync
         {
             try
             {
-                byte[] buffer = new byte[20];
-                buffer = System.Text.Encoding.UTF8.GetBytes(inByteArray.Substring(0, 8));
+                byte[] rgbKey = System.Text.Encoding.UTF8.GetBytes(inByteArray.Substring(0, 8));
                 DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
-                byte[] bytes = new byte[20];
-                bytes = Encoding.UTF8.GetBytes(inPassword);
+                byte[] bytes = Encoding.UTF8.GetBytes(inPassword);
                 MemoryStream stream = new MemoryStream();
-                CryptoStream stream2 = new CryptoStream(stream, provider.CreateEncryptor(buffer, initializationVector), CryptoStreamMode.Write);
-                stream2.Write(bytes, 0, bytes.Length);
-                stream2.FlushFinalBlock();
+                CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateEncryptor(rgbKey, initializationVector), CryptoStreamMode.Write);
+                cryptoStream.Write(bytes, 0, bytes.Length);
+                cryptoStream.FlushFinalBlock();
                 return Convert.ToBase64String(stream.ToArray());
             }
             catch (Exception exception)
@@ -53,7 +51,7 @@ namespace CalSync
         }
 
         /// Decrypt a string using the byte Array key.
-        private static string DecryptWithByteArray(string strText, string strEncrypt)
+        private static string DecryptWithByteArray(string strText, string inByteArray)
         {
             if (String.IsNullOrEmpty(strText))
             {
@@ -61,17 +59,13 @@ namespace CalSync
             }
             try
             {
-                byte[] rgbKey = new byte[20];
-                rgbKey = System.Text.Encoding.UTF8.GetBytes(strEncrypt.Substring(0, 8));
+                byte[] rgbKey = System.Text.Encoding.UTF8.GetBytes(inByteArray.Substring(0, 8));
                 DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
-                byte[] buffer = new byte[20];
-
-                buffer = Convert.FromBase64String(strText);
-                byte[] buffer2 = buffer;
+                byte[] buffer = Convert.FromBase64String(strText);
                 MemoryStream stream = new MemoryStream();
-                CryptoStream stream2 = new CryptoStream(stream, provider.CreateDecryptor(rgbKey, initializationVector), CryptoStreamMode.Write);
-                stream2.Write(buffer2, 0, buffer2.Length);
-                stream2.FlushFinalBlock();
+                CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateDecryptor(rgbKey, initializationVector), CryptoStreamMode.Write);
+                cryptoStream.Write(buffer, 0, buffer.Length);
+                cryptoStream.FlushFinalBlock();
                 return System.Text.Encoding.UTF8.GetString(stream.ToArray());
             }
             catch (Exception)
