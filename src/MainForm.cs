@@ -763,7 +763,7 @@ namespace CalSync
 
             // The same handler starts and stops auto sync. The timer's Enabled state decides
             // which, unless the sender is the login button, which always stops it.
-            if (this.syncTimer.Enabled || sender == (object)this.loginBtn)
+            if (this.syncTimer.Enabled || sender == this.loginBtn)
             {
                 this.syncTimer.Enabled = false;
                 this.autoSyncBtn.Text = "Start Auto Sync";
@@ -1105,9 +1105,8 @@ namespace CalSync
         /// <param name="e"></param>
         private void SubmitFormByEnterKey(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is the carriage return that the Enter key sends. Marking it handled
-            // stops the default beep of a single-line textbox.
-            if (e.KeyChar == 13)
+            // Marking the Enter key handled stops the default beep of a single-line textbox.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 LoginBtn_Click(loginBtn, new EventArgs());
                 e.Handled = true;

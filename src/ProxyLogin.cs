@@ -137,8 +137,7 @@ namespace CalSync
 
         private void SubmitFormByEnterKey(object sender, KeyPressEventArgs e)
         {
-            // Enter key is ASCII 13
-            if (e.KeyChar == 13) // Enter key
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter in any field submits, so the same placeholder stripping and saving happen
                 // as with the Login button.
