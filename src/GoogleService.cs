@@ -78,13 +78,12 @@ namespace CalSync
             if (currentProxy != null)
             {
                 Uri uri = new Uri("https://accounts.google.com/");
-                Uri uri2 = new Uri("http://sourceforge.net/");
 
                 // Each probe shows which proxy the default proxy would pick for localhost, an
                 // HTTPS host and an HTTP host, so bypass rules can be checked in the log.
                 var testProxy = currentProxy.GetProxy(new Uri("http://localhost:58505/"));
                 var accountsProxy = currentProxy.GetProxy(uri);
-                var sfProxy = currentProxy.GetProxy(uri2);
+                var sfProxy = currentProxy.GetProxy(new Uri("http://sourceforge.net/"));
 
                 // This assumes Credentials is set. DefineProxyConfiguration always sets it
                 // whenever a default proxy exists.
