@@ -11,7 +11,7 @@ namespace CalSync
         #region Private Members
 
         private string calendarName;
-        private string postUristring;
+        private string calendarId;
 
         #endregion
 
@@ -20,7 +20,7 @@ namespace CalSync
         public GoogleCalendar(string name, string id)
         {
             this.calendarName = name;
-            this.postUristring = id;
+            this.calendarId = id;
         }
 
         #endregion
@@ -38,9 +38,9 @@ namespace CalSync
         /// <summary>
         /// The calendar's id, passed to the calendar API as calendarId.
         /// </summary>
-        public string PostUristring
+        public string CalendarId
         {
-            get { return this.postUristring; }
+            get { return this.calendarId; }
         }
 
         #endregion

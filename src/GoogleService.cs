@@ -559,7 +559,7 @@ namespace CalSync
 
             foreach (Event entry in toDelete)
             {
-                EventsResource.DeleteRequest delRequest = myServiceV3.Events.Delete(googleCalendar.PostUristring, entry.Id);
+                EventsResource.DeleteRequest delRequest = myServiceV3.Events.Delete(googleCalendar.CalendarId, entry.Id);
                 batchRequest.Queue<Event>(delRequest,
                         (content, error, i, message) =>
                         {
@@ -578,7 +578,7 @@ namespace CalSync
 
             foreach (Event entry in toCreate)
             {
-                EventsResource.InsertRequest insRequest = myServiceV3.Events.Insert(entry, googleCalendar.PostUristring);
+                EventsResource.InsertRequest insRequest = myServiceV3.Events.Insert(entry, googleCalendar.CalendarId);
                 batchRequest.Queue<Event>(insRequest,
                         (content, error, i, message) =>
                         {
@@ -594,7 +594,7 @@ namespace CalSync
 
             foreach (Event entry in toUpdate)
             {
-                EventsResource.UpdateRequest updRequest = myServiceV3.Events.Update(entry, googleCalendar.PostUristring, entry.Id);
+                EventsResource.UpdateRequest updRequest = myServiceV3.Events.Update(entry, googleCalendar.CalendarId, entry.Id);
                 batchRequest.Queue<Event>(updRequest,
                         (content, error, i, message) =>
                         {
@@ -720,7 +720,7 @@ namespace CalSync
                 List<Events> listOfEvents = new List<Events>();
                 WriteToLog("Retrieving Calendar Entries for " + googleCalendar.CalendarName);
 
-                var request = myServiceV3.Events.List(googleCalendar.PostUristring);
+                var request = myServiceV3.Events.List(googleCalendar.CalendarId);
                 Events currentEvents = request.Execute();
                 listOfEvents.Add(currentEvents);
 
