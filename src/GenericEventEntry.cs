@@ -95,7 +95,7 @@ namespace CalSync
         /// <summary>
         /// Minutes of the Notes alarm relative to the start (negative before it).
         /// </summary>
-        public int AlarmOffest { get; set; }
+        public int AlarmOffset { get; set; }
 
         /// <summary>
         /// An entry needs a reminder when it has a Notes alarm.
@@ -132,7 +132,7 @@ namespace CalSync
             {
                 this.Subject, this.Location, this.Chairperson, this.Body, this.ReqdAttendees, this.OptAttendees,
                 this.StartDateTime.ToString("o"), this.EndDateTime.ToString("o"), this.IsAllDay.ToString(),
-                this.HasNotesAlarm.ToString(), this.AlarmOffest.ToString(), this.privateEvent.ToString()
+                this.HasNotesAlarm.ToString(), this.AlarmOffset.ToString(), this.privateEvent.ToString()
             });
             using (SHA256 sha = SHA256.Create())
             {

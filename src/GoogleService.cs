@@ -245,7 +245,7 @@ namespace CalSync
             return  credential;
         }
 
-        public void IntializeGoogleService(DateTime syncBackDate, DateTime syncForwardDate)
+        public void InitializeGoogleService(DateTime syncBackDate, DateTime syncForwardDate)
         {
             syncBackDt = syncBackDate;
             // One day is added so the whole last day falls inside the window. For example, a
@@ -476,7 +476,7 @@ namespace CalSync
                     EventReminder reminder = new EventReminder();
                     // The alarm offset may be negative, before the start. Math.Abs turns -15 into
                     // a 15-minute reminder.
-                    reminder.Minutes = Math.Abs(notesEntry.AlarmOffest);
+                    reminder.Minutes = Math.Abs(notesEntry.AlarmOffset);
                     reminder.Method = "popup"; //other method: email
                     reminders.Add(reminder);
                 }

@@ -578,7 +578,7 @@ namespace CalSync
             entry.ReqdAttendees = reqdAttendees;
             entry.OptAttendees = optAttendees;
             entry.HasNotesAlarm = hasNotesAlarm;
-            entry.AlarmOffest = alarmOffset;
+            entry.AlarmOffset = alarmOffset;
             if (!uniqueAppts.ContainsKey(entry.Uid))
             {
                 // Add entry to dictionary

@@ -20,7 +20,7 @@ namespace CalSync
         Dictionary<String, GenericEventEntry> notesEntries;
         List<GoogleCalendar> googleCalendars;
         GoogleCalendar selectedCal;
-        bool errorOcurred = false;
+        bool errorOccurred = false;
 
         #endregion
 
@@ -31,7 +31,7 @@ namespace CalSync
             this.parentForm = parentForm;
             this.gs = new GoogleService(parentForm);
             this.ns = new NotesService(parentForm);
-            this.errorOcurred = false;
+            this.errorOccurred = false;
         }
 
         #endregion
@@ -91,10 +91,10 @@ namespace CalSync
         {
             // Each sync starts with the error flag cleared; a failed retrieval below sets it and
             // SyncEntries then stops early.
-            this.errorOcurred = false;
+            this.errorOccurred = false;
             // dates holds the start at index 0 and the end at index 1; both services use the same
             // range.
-            this.gs.IntializeGoogleService(dates[0], dates[1]);
+            this.gs.InitializeGoogleService(dates[0], dates[1]);
             this.ns.InitializeNotesService(dates[0], dates[1]);
         }
 
@@ -106,7 +106,7 @@ namespace CalSync
             }
             catch (Exception ex)
             {
-                this.errorOcurred = true;
+                this.errorOccurred = true;
 
                 this.WriteToLog("An error occurred while retrieving calendar entries from Google.");
                 this.WriteToLog(ex.ToString(), true);
@@ -155,7 +155,7 @@ namespace CalSync
             }
             catch (Exception ex)
             {
-                this.errorOcurred = true;
+                this.errorOccurred = true;
 
                 this.WriteToLog("An error occurred while retrieving calendar entries from Notes.");
                 this.WriteToLog(ex.ToString(), true);
@@ -169,7 +169,7 @@ namespace CalSync
         public void SyncEntries()
         {
             //if we can't connect to Notes or Google then let's terminate this
-            if (this.errorOcurred)
+            if (this.errorOccurred)
             {
                 this.WriteToLog("An error has ocurred preventing the sync process from running");
                 this.ShowSyncErrorBalloon();

@@ -47,7 +47,7 @@ namespace CalSync
             GoogleService gs = new GoogleService(new MainForm());
             GenericEventEntry alarm = new GenericEventEntry(DateTime.Today, DateTime.Today.AddHours(1), "ALARM", false);
             alarm.HasNotesAlarm = true;
-            alarm.AlarmOffest = -15;
+            alarm.AlarmOffset = -15;
             GenericEventEntry plain = new GenericEventEntry(DateTime.Today, DateTime.Today.AddHours(1), "PLAIN", false);
 
             Settings.Default.useNotesAlarms = true;
