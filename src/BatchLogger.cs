@@ -28,13 +28,13 @@ namespace CalSync
             WriteToLog(output + "\n " + message);
         }
 
-        public static void Stringify(Event calendar)
+        public static void Stringify(Event calendarEntry)
         {
             string eventGUID = "";
 
             // Throws if ExtendedProperties or Shared is null; without a calendarEntryGUID key the
             // Uid stays empty.
-            foreach (KeyValuePair<string, string> e in calendar.ExtendedProperties.Shared)
+            foreach (KeyValuePair<string, string> e in calendarEntry.ExtendedProperties.Shared)
             {
                 if (e.Key == "calendarEntryGUID")
                 {
@@ -44,12 +44,12 @@ namespace CalSync
 
             // Start.Date and End.Date are set only for all-day events, so timed events log them
             // empty.
-            WriteToLog("Google: " + calendar.Summary + ", ID: " + calendar.Id + ", Start: " + calendar.Start.Date + ", End: " + calendar.End.Date + ", Uid: " + eventGUID);
+            WriteToLog("Google: " + calendarEntry.Summary + ", ID: " + calendarEntry.Id + ", Start: " + calendarEntry.Start.Date + ", End: " + calendarEntry.End.Date + ", Uid: " + eventGUID);
         }
 
-        public static void Stringify(GenericEventEntry calendar)
+        public static void Stringify(GenericEventEntry calendarEntry)
         {
-            WriteToLog("Notes: " + calendar.Subject + ", ID: " + calendar.Uid + ", Start: " + calendar.StartDateTime.ToString() + ", End: " + calendar.EndDateTime.ToString());
+            WriteToLog("Notes: " + calendarEntry.Subject + ", ID: " + calendarEntry.Uid + ", Start: " + calendarEntry.StartDateTime.ToString() + ", End: " + calendarEntry.EndDateTime.ToString());
         }
 
         public static void WriteToLog(string output)
